@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class LeadboltAd2 : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+
+	void onModuleFailedEvent(){
+		loadDisplayAd();
+
+
+	}
+	
+	
+	public void loadDisplayAd()
+	{
+		// Initialises the section and type first, then caches and loads the ad.
+		AdController.initAdWithSectionId("YOUR_SECTION_ID", AdController.TYPE_DISPLAY);
+		AdController.loadAdToCache();
+		AdController.loadAd();
+	}
+	
+	
+	
+}
