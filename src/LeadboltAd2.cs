@@ -3,7 +3,7 @@ using UnityEngine;
 public class LeadboltAd2 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
-	
+		loadDisplayAd();
 	}
 	
 	// Update is called once per frame
