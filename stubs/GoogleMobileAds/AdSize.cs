@@ -3,17 +3,7 @@ namespace GoogleMobileAds.Api
 {
     public class AdSize
     {
-        public static readonly AdSize Banner = new AdSize(320, 50);
-
-        public AdSize(int width, int height)
-        {
-            this.width = width;
-            this.height = height;
-        }
-
-        public int width { get; private set; }
-
-        public int height { get; private set; }
+        public static readonly AdSize Banner = new AdSize();
     }
 
     public class AdRequest
