@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Walks right, and on a bullet hit adds 100 to the shared score, spawns an explosion and switches
-/// to its dead sprite.
+/// Walks right, and on its first bullet hit adds 100 to the shared score, spawns an explosion and
+/// switches to its dead sprite.
 /// </summary>
 public class Enemy2 : MonoBehaviour {
     public Sprite deadEnemy;
@@ -56,7 +56,7 @@ public class Enemy2 : MonoBehaviour {
     }
 
     void OnCollisionEnter(Collision other){
-		if(other.gameObject.tag == "Bullet"){
+		if(other.gameObject.tag == "Bullet" && !dead){
             GameGUI.score +=100;
             OnExplode();
             Death();

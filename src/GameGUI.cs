@@ -154,7 +154,7 @@ public class GameGUI : MonoBehaviour {
                 // the overlay.
                 PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin") + levelscore);
                 Time.timeScale = 1f;
-               
+                GMADS.HideBanner();
               
                 Application.LoadLevel(Application.loadedLevel);
 

@@ -168,6 +168,7 @@ public class menu : MonoBehaviour {
 				Settingb=false;
 				Boostb=false;
 				Exitb=false;
+				dialog=false;
 			
 			}
 
@@ -246,14 +247,14 @@ public class menu : MonoBehaviour {
 
 			
 			
-			// The button shows the "on" texture while Musics is 1 and switches the pref to 0, and
-			// Update then activates the music object, which is the opposite of the label. Keep
-			// Update and this block in step if either mapping changes.
+			// Musics 1 means the music is off (Update deactivates the music object), so the button
+			// shows "off" then and switches the pref to 0. Keep Update and this block in step if
+			// either mapping changes.
 			if(PlayerPrefs.GetInt("Musics")==1)
 			{
 
 				
-			if(GUI.Button(new Rect(Screen.width*0.65f,Screen.height*0.42f,Screen.width*0.2f,Screen.width*0.2f),on,guiSkin.customStyles[0]))
+			if(GUI.Button(new Rect(Screen.width*0.65f,Screen.height*0.42f,Screen.width*0.2f,Screen.width*0.2f),off,guiSkin.customStyles[0]))
 				{
 					if (PlayerPrefs.GetInt("Sound") ==1) {
 						audio.PlayOneShot (audio.clip);
@@ -263,7 +264,7 @@ public class menu : MonoBehaviour {
 			}
 			else if(PlayerPrefs.GetInt("Musics")==0)
 			{
-				if(GUI.Button(new Rect(Screen.width*0.65f,Screen.height*0.42f,Screen.width*0.2f,Screen.width*0.2f),off,guiSkin.customStyles[0]))
+				if(GUI.Button(new Rect(Screen.width*0.65f,Screen.height*0.42f,Screen.width*0.2f,Screen.width*0.2f),on,guiSkin.customStyles[0]))
 				{
 					if (PlayerPrefs.GetInt("Sound") ==1) {
 						audio.PlayOneShot (audio.clip);

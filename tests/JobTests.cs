@@ -290,6 +290,8 @@ public class JobTests
         Assert.False(enemy.GetComponent<SpriteRenderer>().enabled);
         Assert.True(body.enabled);
         Assert.Equal("deadEnemy", body.sprite.name);
+        Assert.DoesNotContain("explosion", Run("hit enemy rocket(Clone)"));
+        Assert.Equal(100, GameGUI.score);
     }
 
     [Fact]
