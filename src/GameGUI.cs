@@ -79,7 +79,7 @@ public class GameGUI : MonoBehaviour {
             }
 
            
-            GUI.DrawTexture(new Rect(0, 0, (float)Screen.width, (float)Screen.height), stopGameTexture);
+            GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), stopGameTexture);
             // The game stays frozen while the overlay is up; each button restores 1 before
             // loading, since timeScale carries over into the loaded scene.
             Time.timeScale = 0;
@@ -132,7 +132,7 @@ public class GameGUI : MonoBehaviour {
                 PlayerPrefs.SetInt("BestScorePlatforms", score);
             }
            
-            GUI.DrawTexture(new Rect(0, 0, (float)Screen.width, (float)Screen.height), stopGameTexture);
+            GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), stopGameTexture);
             Time.timeScale = 0;
             GUI.Label(new Rect(Screen.width * 0.10f, Screen.width * 0.05f, Screen.width * 0.85f, Screen.width * 0.85f),   Completebg);
             GUI.Label(new Rect(0, Screen.width * 0.5f, Screen.width * 0.45f, Screen.width * 0.45f), scorebg);
@@ -259,7 +259,7 @@ public class GameGUI : MonoBehaviour {
             }
             
             
-          GUI.DrawTexture(new Rect(0, 0, (float)Screen.width, (float)Screen.height), stopGameTexture);
+          GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), stopGameTexture);
             Time.timeScale = 0;
             GUI.Label(new Rect(Screen.width * 0.10f, Screen.width *0.10f, Screen.width * 0.85f, Screen.width * 0.85f),  failbg);
             GUI.Label(new Rect(0, Screen.width * 0.4f, Screen.width * 0.45f, Screen.width * 0.45f), scorebg);
