@@ -39,9 +39,9 @@ public class Enemy2 : MonoBehaviour {
 
 	void Update(){
 
-       // Fixed at 2 units per second along local x, scaled by frame time, so it stops while
+       // moveSpeed units per second along local x, scaled by frame time, so it stops while
        // Time.timeScale is 0.
-       transform.Translate(Time.deltaTime *2f, 0, 0);
+       transform.Translate(Time.deltaTime * moveSpeed, 0, 0);
 
     }
 
