@@ -60,8 +60,8 @@ public class GameGUI : MonoBehaviour {
     {
         // Looked up on every OnGUI call; an object named "banner" with GoogleMobileAdsDemoScript
         // must exist.
-        GameObject go = GameObject.Find("banner");
-        GoogleMobileAdsDemoScript GMADS = go.GetComponent<GoogleMobileAdsDemoScript>();
+        GameObject banner = GameObject.Find("banner");
+        GoogleMobileAdsDemoScript GMADS = banner.GetComponent<GoogleMobileAdsDemoScript>();
         
       
   

@@ -56,7 +56,7 @@ public class menu : MonoBehaviour {
 	public GameObject music;
 	public Texture[] lockimage;
 
-	private GameObject thePlayer;
+	private GameObject banner;
 
 	void Start () {
 		// The selected character resets to 1 each time the menu starts, whatever was chosen in the
@@ -909,8 +909,8 @@ public class menu : MonoBehaviour {
 			// The level screen looks up the "banner" object and its ad component on every OnGUI
 			// pass. If the object is missing, Find returns null and GetComponent throws before
 			// anything is drawn.
-			thePlayer = GameObject.Find("banner");
-			GoogleMobileAdsDemoScript i = thePlayer.GetComponent<GoogleMobileAdsDemoScript>();
+			banner = GameObject.Find("banner");
+			GoogleMobileAdsDemoScript GMADS = banner.GetComponent<GoogleMobileAdsDemoScript>();
 
 			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),levelbg);
 
@@ -942,7 +942,7 @@ public class menu : MonoBehaviour {
 						if (PlayerPrefs.GetInt("Sound") ==1) {
 							audio.PlayOneShot (audio.clip);
 						}
-						i.HideBanner();
+						GMADS.HideBanner();
 						Application.LoadLevel (2);
 					}
 				}
@@ -969,7 +969,7 @@ public class menu : MonoBehaviour {
 						if (PlayerPrefs.GetInt("Sound") ==1) {
 							audio.PlayOneShot (audio.clip);
 						}
-						i.HideBanner();
+						GMADS.HideBanner();
 						Application.LoadLevel (3);
 					}
 				}
@@ -997,7 +997,7 @@ public class menu : MonoBehaviour {
 							audio.PlayOneShot (audio.clip);
 						}
 						
-						i.HideBanner();
+						GMADS.HideBanner();
 						Application.LoadLevel (4);
 					}
 				}
@@ -1023,7 +1023,7 @@ public class menu : MonoBehaviour {
 							audio.PlayOneShot (audio.clip);
 						}
 						
-						i.HideBanner();
+						GMADS.HideBanner();
 						Application.LoadLevel (5);
 				}
 				}
@@ -1062,7 +1062,7 @@ public class menu : MonoBehaviour {
 							audio.PlayOneShot (audio.clip);
 						}
 						
-						i.HideBanner();
+						GMADS.HideBanner();
 						Application.LoadLevel (6);
 					}
 				}
