@@ -7,14 +7,14 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The jobs of shared/JOBS.md, then the rules they rest on, through the example's scenes and the
+/// What the game does, then the rules it rests on, through the example's scenes and the
 /// typed commands; each test starts at the menu from fresh PlayerPrefs and statics.
 /// </summary>
-public class JobTests
+public class GameTests
 {
     private readonly StringWriter output = new StringWriter();
 
-    public JobTests()
+    public GameTests()
     {
         Console.SetOut(output);
         PlayerPrefs.DeleteAll();
@@ -39,7 +39,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J1_MainScreenOpensItsScreensAndClicksOnlyWhileSoundIsOn()
+    public void MainScreenOpensItsScreensAndClicksOnlyWhileSoundIsOn()
     {
         Assert.DoesNotContain("sound", Run("click 860 1130"));
         Assert.True(Menu.Level);
@@ -51,7 +51,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J2_BackKeyReturnsToTheMainScreenAndQuitsFromIt()
+    public void BackKeyReturnsToTheMainScreenAndQuitsFromIt()
     {
         Run("click 860 1350", "key Escape");
         Assert.True(Menu.Playb);
@@ -64,7 +64,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J2_BackFromThePowerUpStoreLandsOnTheCharacterStoreWithTheDialogClosed()
+    public void BackFromThePowerUpStoreLandsOnTheCharacterStoreWithTheDialogClosed()
     {
         Run("click 860 1560", "click 540 1800", "click 950 690");
         Assert.Contains("gui Box", Run("show"));
@@ -75,7 +75,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J3_SettingsSwitchMusicAndSound()
+    public void SettingsSwitchMusicAndSound()
     {
         GameObject music = GameObject.Find("music");
         Run("click 860 1350", "click 800 900", "wait");
@@ -91,7 +91,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J4_CharacterStoreBuysOnlyWithMoreCoinsThanThePriceAndPicksOwnedCharacters()
+    public void CharacterStoreBuysOnlyWithMoreCoinsThanThePriceAndPicksOwnedCharacters()
     {
         PlayerPrefs.SetInt("Coin", 1200);
         Assert.Contains("gui Label (486, 0, 432, 162) 1200", Run("click 860 1560", "show"));
@@ -110,7 +110,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J5_PowerUpStoreBuysAndShowsPurchase()
+    public void PowerUpStoreBuysAndShowsPurchase()
     {
         PlayerPrefs.SetInt("Coin", 501);
         Run("click 860 1560", "click 540 1800", "click 950 690");
@@ -120,7 +120,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J6_LevelSelectPlaysLevelOneAndUnlocksTheOthers()
+    public void LevelSelectPlaysLevelOneAndUnlocksTheOthers()
     {
         Run("click 860 1130", "click 540 700");
         Assert.Equal(1, Application.loadedLevel);
@@ -134,7 +134,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J6_LockedLevelsNeedMoreCoinsThanThePriceAndOnlyLevelsFiveAndSixSayInsufficient()
+    public void LockedLevelsNeedMoreCoinsThanThePriceAndOnlyLevelsFiveAndSixSayInsufficient()
     {
         PlayerPrefs.SetInt("Coin", 500);
         Run("click 860 1130", "click 1000 700", "click 540 700");
@@ -145,7 +145,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J6_LevelSelectWrapsBothWays()
+    public void LevelSelectWrapsBothWays()
     {
         Run("click 860 1130", "click 50 700");
         Assert.Equal(5, Menu.currentImage);
@@ -154,7 +154,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J7_PauseFreezesTimeAndItsButtonsResumeRestartAndLeave()
+    public void PauseFreezesTimeAndItsButtonsResumeRestartAndLeave()
     {
         Engine.Load(1);
         GameGUI.score = 300;
@@ -173,7 +173,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J8_LevelCompleteSavesTheBestScoreAndNextAddsTheCoinsAndUnlocksTheNextLevel()
+    public void LevelCompleteSavesTheBestScoreAndNextAddsTheCoinsAndUnlocksTheNextLevel()
     {
         Engine.Load(3);
         GameGUI.score = 300;
@@ -189,7 +189,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J8_RestartAndMenuAlsoAddTheLevelCoins()
+    public void RestartAndMenuAlsoAddTheLevelCoins()
     {
         Engine.Load(1);
         GameGUI.levelscore = 50;
@@ -203,7 +203,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J8_NextOnLevelSevenUnlocksLevelEightAndOnLevelEightOnlyAddsTheCoins()
+    public void NextOnLevelSevenUnlocksLevelEightAndOnLevelEightOnlyAddsTheCoins()
     {
         Engine.Load(7);
         GameGUI.GameComplete = true;
@@ -217,7 +217,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J8_J9_BestScoreNeverGoesDown()
+    public void BestScoreNeverGoesDown()
     {
         PlayerPrefs.SetInt("BestScorePlatforms", 1000);
         Engine.Load(1);
@@ -231,7 +231,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J9_GameOverSavesTheBestScoreAndRestartPlaysAgainWithTheCoinsAdded()
+    public void GameOverSavesTheBestScoreAndRestartPlaysAgainWithTheCoinsAdded()
     {
         Engine.Load(2);
         GameGUI.score = 200;
@@ -251,7 +251,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J10_FireSpawnsARocketAtTheGunMovingAlongXAtTwenty()
+    public void FireSpawnsARocketAtTheGunMovingAlongXAtTwenty()
     {
         Engine.Load(1);
         Assert.Contains("instantiate rocket(Clone) at (1, 0, 0)", Run("click 1000 1700"));
@@ -260,7 +260,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J10_FireButtonIsGoneWhilePausedCompleteOrOver()
+    public void FireButtonIsGoneWhilePausedCompleteOrOver()
     {
         Engine.Load(1);
         Assert.Contains("Fire", Run("show"));
@@ -274,7 +274,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J11_EnemyWalksAndABulletKillsIt()
+    public void EnemyWalksAndABulletKillsIt()
     {
         Engine.Load(1);
         GameObject enemy = GameObject.Find("enemy");
@@ -295,7 +295,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J11_EnemyStepsUpAtAWallIsRemovedByExitOrPlayerHurtsAndFlips()
+    public void EnemyStepsUpAtAWallIsRemovedByExitOrPlayerHurtsAndFlips()
     {
         Engine.Load(1);
         GameObject enemy = GameObject.Find("enemy");
@@ -313,7 +313,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J11_EnemyStandsWhileThePauseOverlayIsUp()
+    public void EnemyStandsWhileThePauseOverlayIsUp()
     {
         Engine.Load(1);
         Run("click 540 100", "wait");
@@ -323,7 +323,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J12_CameraFollowsThePlayerAtItsOffset()
+    public void CameraFollowsThePlayerAtItsOffset()
     {
         Engine.Load(1);
         GameObject.Find("player").transform.position = new Vector3(3f, 1f, 0f);
@@ -332,7 +332,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J13_PlatformTurnsPastSixAndAHalfEitherWay()
+    public void PlatformTurnsPastSixAndAHalfEitherWay()
     {
         Engine.Load(1);
         Transform platform = GameObject.Find("platform").transform;
@@ -347,7 +347,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J14_PKeyTogglesTheTimeScale()
+    public void PKeyTogglesTheTimeScale()
     {
         Engine.Load(1);
         Run("key P");
@@ -357,7 +357,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J15_BannerIsCreatedAndLoadedOnWakingAndShowsOrHides()
+    public void BannerIsCreatedAndLoadedOnWakingAndShowsOrHides()
     {
         Assert.Contains("banner created YOUR_AD_UNIT_ID\nbanner loaded\nbanner shown", output.ToString());
         GoogleMobileAdsDemoScript banner = GameObject.Find("banner").GetComponent<GoogleMobileAdsDemoScript>();
@@ -368,7 +368,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J16_DisplayAdIsRequestedAtStartAndAgainWhenTheModuleFails()
+    public void DisplayAdIsRequestedAtStartAndAgainWhenTheModuleFails()
     {
         Assert.Contains("leadbolt init YOUR_SECTION_ID\nleadbolt cached\nleadbolt shown", Run("wait"));
         output.GetStringBuilder().Clear();
